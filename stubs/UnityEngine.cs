@@ -1,7 +1,7 @@
-// Stand-in for the Unity engine, which cannot run here: it holds only the members that the game's
-// scripts and their host call, doing their work in memory.
+// Stand-in for the Unity engine: only the members that the game's scripts and their host call.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -9,7 +9,7 @@ namespace UnityEngine
     public class GameObject
     {
         public string tag;
-        private List<Component> components = new List<Component>();
+        internal List<Component> components = new();
 
         public T AddComponent<T>() where T : Component, new()
         {
@@ -19,25 +19,11 @@ namespace UnityEngine
             return component;
         }
 
-        public T GetComponent<T>() where T : Component
-        {
-            foreach (Component component in components)
-            {
-                if (component is T)
-                    return (T)component;
-            }
-            return null;
-        }
-
         public void SendMessage(string methodName, object value)
         {
-            // The engine calls the method on every component that has it, private or not.
+            // Calls the method, private or not, on each component that has it.
             foreach (Component component in components)
-            {
-                MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (method != null)
-                    method.Invoke(component, new object[] { value });
-            }
+                component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, new object[] { value });
         }
     }
 
@@ -47,7 +33,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() where T : Component
         {
-            return gameObject.GetComponent<T>();
+            return gameObject.components.OfType<T>().FirstOrDefault();
         }
     }
 
@@ -67,11 +53,6 @@ namespace UnityEngine
     {
         public Collider2D collider;
 
-        public Collision2D(Collider2D collider)
-        {
-            this.collider = collider;
-        }
-
         public GameObject gameObject
         {
             get { return collider.gameObject; }
@@ -80,32 +61,27 @@ namespace UnityEngine
 
     public static class Physics2D
     {
-        // Each pair is kept both ways round, so a lookup matches whichever order it is asked in.
-        private static HashSet<Tuple<Collider2D, Collider2D>> ignoredPairs = new HashSet<Tuple<Collider2D, Collider2D>>();
+        private static HashSet<(Collider2D, Collider2D)> ignoredPairs = new();
 
         public static void IgnoreCollision(Collider2D collider1, Collider2D collider2, bool ignore)
         {
+            // Kept in one order, found in either, so either order un-ignores it.
+            ignoredPairs.Remove((collider2, collider1));
             if (ignore)
-            {
-                ignoredPairs.Add(Tuple.Create(collider1, collider2));
-                ignoredPairs.Add(Tuple.Create(collider2, collider1));
-            }
+                ignoredPairs.Add((collider1, collider2));
             else
-            {
-                ignoredPairs.Remove(Tuple.Create(collider1, collider2));
-                ignoredPairs.Remove(Tuple.Create(collider2, collider1));
-            }
+                ignoredPairs.Remove((collider1, collider2));
         }
 
         public static bool GetIgnoreCollision(Collider2D collider1, Collider2D collider2)
         {
-            return ignoredPairs.Contains(Tuple.Create(collider1, collider2));
+            return ignoredPairs.Contains((collider1, collider2)) || ignoredPairs.Contains((collider2, collider1));
         }
     }
 
     public static class PlayerPrefs
     {
-        private static Dictionary<string, float> floats = new Dictionary<string, float>();
+        private static Dictionary<string, float> floats = new();
 
         public static void SetFloat(string key, float value)
         {
@@ -114,10 +90,7 @@ namespace UnityEngine
 
         public static float GetFloat(string key)
         {
-            // A missing key leaves value at 0.
-            float value;
-            floats.TryGetValue(key, out value);
-            return value;
+            return floats.GetValueOrDefault(key);
         }
 
         public static bool HasKey(string key)
@@ -136,7 +109,7 @@ namespace UnityEngine.SceneManagement
 
     public static class SceneManager
     {
-        // There are no build settings here, so the host sets how many scenes they hold.
+        // No build settings here: the host sets the scene count.
         public static int sceneCountInBuildSettings;
         private static Scene activeScene;
 
@@ -147,13 +120,11 @@ namespace UnityEngine.SceneManagement
 
         public static void LoadScene(int sceneBuildIndex)
         {
-            // The engine logs a failed load rather than throwing, and the active scene stays.
-            if (sceneBuildIndex < 0 || sceneBuildIndex >= sceneCountInBuildSettings)
-            {
-                Console.Error.WriteLine("Scene with build index " + sceneBuildIndex + " couldn't be loaded: it is not in the build settings.");
-                return;
-            }
-            activeScene.buildIndex = sceneBuildIndex;
+            // The engine logs a failed load rather than throwing.
+            if (sceneBuildIndex >= 0 && sceneBuildIndex < sceneCountInBuildSettings)
+                activeScene.buildIndex = sceneBuildIndex;
+            else
+                Console.Error.WriteLine("Scene " + sceneBuildIndex + " is not in the build settings");
         }
     }
 }

@@ -5,7 +5,7 @@ namespace NoTestDrivesGame
 {
     public class TextBoxDisplay : MonoBehaviour
     {
-        // Assigned in the editor; subclasses such as HelpManager write their text into them.
+        // Assigned in the editor; HelpManager writes into them.
         public Text heading;
         public Text text1;
         public Text text2;
